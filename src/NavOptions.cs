@@ -6,14 +6,10 @@
  * booleans are returned as they are, and Java strings are converted with JNIEnv.GetString.
  */
 using System;
-using AndroidX.Lifecycle;
-using AndroidX.SavedState;
 using AndroidX.Collection;
 using Android.OS;
 using Android.Runtime;
 using Java.Interop;
-using Android.Content;
-using Android.Views.Animations;
 
 namespace AndroidX.Navigation {
 	// Metadata.xml XPath class reference: path="/api/package[@name='androidx.navigation']/class[@name='NavOptions']"

@@ -50,6 +50,22 @@ namespace AndroidX.Navigation
             get { return _members.ManagedPeerType; }
         }
 
+        [Register (".ctor", "()V", "")]
+        public unsafe Navigator () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            const string __id = "()V";
+
+            if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+                return;
+
+            try {
+                var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+                SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+                _members.InstanceMethods.FinishCreateInstance (__id, this, null);
+            } finally {
+            }
+        }
+
         protected Navigator (IntPtr a, JniHandleOwnership b) : 
                 base (a, b)
         {
@@ -341,6 +357,11 @@ namespace AndroidX.Navigation
             } finally {
                 GC.KeepAlive (popUpTo);
             }
+        }
+
+        // Metadata.xml XPath interface reference: path="/api/package[@name='androidx.navigation']/class[@name='Navigator']/interface[@name='Navigator.Extras']"
+        [Register ("androidx/navigation/Navigator$Extras", "", "AndroidX.Navigation.Navigator/IExtrasInvoker")]
+        public partial interface IExtras : IJavaObject, IJavaPeerable {
         }
 
         // Metadata.xml XPath interface reference: path="/api/package[@name='androidx.navigation']/class[@name='Navigator']/interface[@name='Navigator.Extras']"

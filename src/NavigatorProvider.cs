@@ -29,6 +29,22 @@ namespace AndroidX.Navigation
             get { return _members.ManagedPeerType; }
         }
 
+        [Register (".ctor", "()V", "")]
+        public unsafe NavigatorProvider () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            const string __id = "()V";
+
+            if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+                return;
+
+            try {
+                var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+                SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+                _members.InstanceMethods.FinishCreateInstance (__id, this, null);
+            } finally {
+            }
+        }
+
         protected NavigatorProvider (IntPtr a, JniHandleOwnership b) : 
                 base (a, b)
         {

@@ -9,14 +9,10 @@
  * and it supplies the one abstract member by calling into Java.
  */
 using System;
-using AndroidX.Lifecycle;
-using AndroidX.SavedState;
 using AndroidX.Collection;
 using Android.OS;
 using Android.Runtime;
 using Java.Interop;
-using Android.Content;
-using Android.Views.Animations;
 using Xamarin.KotlinX.Coroutines.Flow;
 
 namespace AndroidX.Navigation {
@@ -63,6 +59,22 @@ namespace AndroidX.Navigation {
 		/// Wraps an existing Java object; transfer says whether this peer takes over the given
 		/// reference or makes its own.
 		/// </summary>
+		[Register (".ctor", "()V", "")]
+		public unsafe NavigatorState () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			const string __id = "()V";
+
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				return;
+
+			try {
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+				_members.InstanceMethods.FinishCreateInstance (__id, this, null);
+			} finally {
+			}
+		}
+
 		protected NavigatorState (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
 		{
 		}

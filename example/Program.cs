@@ -1,0 +1,4 @@
+using System;
+using AndroidX.Navigation;
+
+Console.WriteLine (typeof (NavGraph).FullName);
