@@ -37,6 +37,5 @@ namespace java.util {
 	public interface Iterator {
 		bool hasNext ();
 		object? next ();
-		void remove ();
 	}
 }
