@@ -159,7 +159,7 @@ namespace androidx.navigation {
 		{
 			NavDestination? node = graph;
 			while (node is NavGraph nested)
-				node = nested.findNode (nested.startDestId);
+				node = nested.startDestinationRoute != null ? nested.findNode (nested.startDestinationRoute, false) : nested.findNode (nested.startDestId, false);
 			return node;
 		}
 
