@@ -22,24 +22,31 @@ public class CallMechanismTests {
 	}
 
 	class RecordingProvider : NavigatorProvider {
-		public readonly List<string> Names = new ();
+		public readonly List<string> Calls = new ();
 
 		public override Navigator? AddNavigator (string name, Navigator? navigator)
 		{
-			Names.Add (name);
+			Calls.Add ("add " + name);
 			return base.AddNavigator (name, navigator);
+		}
+
+		public override Java.Lang.Object? GetNavigator (string name)
+		{
+			Calls.Add ("get " + name);
+			return base.GetNavigator (name);
 		}
 	}
 
 	[Fact]
-	public void AddNavigatorOnJavaSideReachesCSharpOverride ()
+	public void ProviderCallsOnJavaSideReachCSharpOverrides ()
 	{
 		var provider = new RecordingProvider ();
 		var navigator = Get<Navigator> (NavHost.GraphNavigator ());
 
 		provider.AddNavigator (navigator);
+		var found = provider.GetNavigator (navigator.Class);
 
-		Assert.Equal (["navigation"], provider.Names);
-		Assert.Same (navigator, provider.GetNavigator ("navigation"));
+		Assert.Equal (["add navigation", "get navigation"], provider.Calls);
+		Assert.Same (navigator, found);
 	}
 }
