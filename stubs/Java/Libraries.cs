@@ -14,6 +14,8 @@ namespace android.os {
 		public void putString (string? key, string? value) => values [key ?? ""] = value;
 
 		public string? getString (string? key) => values.TryGetValue (key ?? "", out var value) ? value as string : null;
+
+		public override string ToString () => "Bundle[" + string.Join (", ", values.Select (pair => $"{pair.Key}={pair.Value}")) + "]";
 	}
 }
 

@@ -40,6 +40,8 @@ namespace androidx.navigation {
 
 		public string getDisplayName () => route ?? getId ().ToString ();
 
+		public override string ToString () => $"{GetType ().Name}(id={getId ()}, route={route}, label={label})";
+
 		/// <summary>The first of this destination's own deep links that matches the request's uri.</summary>
 		public DeepLinkMatch? matchDeepLink (NavDeepLinkRequest request)
 		{
@@ -67,6 +69,8 @@ namespace androidx.navigation {
 
 			public readonly NavDestination destination;
 			public readonly Bundle matchingArgs;
+
+			public override string ToString () => $"DeepLinkMatch({destination}, {matchingArgs})";
 		}
 	}
 
@@ -114,7 +118,7 @@ namespace androidx.navigation {
 
 		public void addAll (NavGraph other)
 		{
-			foreach (NavDestination node in other.nodes.valuesInOrder ()) {
+			foreach (var node in other.nodes.valuesInOrder ().Cast<NavDestination> ()) {
 				other.remove (node);
 				addDestination (node);
 			}
@@ -175,7 +179,7 @@ namespace androidx.navigation {
 
 		public void clear ()
 		{
-			foreach (NavDestination node in nodes.valuesInOrder ())
+			foreach (var node in nodes.valuesInOrder ().Cast<NavDestination> ())
 				remove (node);
 		}
 
@@ -277,7 +281,7 @@ namespace androidx.navigation {
 
 		public void navigate (IList<object?> entries, NavOptions? navOptions, Extras? navigatorExtras)
 		{
-			foreach (NavBackStackEntry entry in entries) {
+			foreach (var entry in entries.Cast<NavBackStackEntry> ()) {
 				var destination = (NavDestination?) Jvm.Invoke (this, "navigate", NavigateOne, entry.destination, entry.arguments, navOptions, navigatorExtras);
 				if (destination == null)
 					continue;
