@@ -128,13 +128,30 @@ public class GraphTests {
 	}
 
 	[Fact]
-	public void RefusesBadDestinationsAndStartDestinations ()
+	public void SameIdReplacesTheOldNodeAndAddingTwiceKeepsOne ()
 	{
 		var graph = Graph (1);
+		var old = Destination (2);
+		var replacement = Destination (2);
+		graph.AddDestination (old);
+
+		graph.AddDestinations (replacement, replacement);
+		Graph (10).AddDestination (old);
+
+		Assert.Same (replacement, graph.FindNode (2));
+		Assert.Equal (1, graph.Nodes.Size ());
+	}
+
+	[Fact]
+	public void RefusesBadDestinationsAndStartDestinations ()
+	{
+		var graph = Graph (1, "main");
 		var owned = Destination (2);
 		Graph (10).AddDestination (owned);
 
 		Assert.Throws<Java.Lang.IllegalArgumentException> (() => graph.AddDestination (Destination (0)));
+		Assert.Throws<Java.Lang.IllegalArgumentException> (() => graph.AddDestination (Destination (1)));
+		Assert.Throws<Java.Lang.IllegalArgumentException> (() => graph.AddDestination (Destination (3, "main")));
 		Assert.Throws<Java.Lang.IllegalStateException> (() => graph.AddDestination (owned));
 		Assert.Throws<Java.Lang.IllegalArgumentException> (() => graph.SetStartDestination (""));
 		Assert.Throws<Java.Lang.IllegalArgumentException> (() => graph.StartDestination = 1);
