@@ -181,10 +181,6 @@ namespace Host {
 			return constructor.Invoke (BindingFlags.DoNotWrapExceptions, null, [handle, transfer], null);
 		}
 
-		/// <summary>Wraps a Java-side object the way the runtime wraps a returned reference.</summary>
-		public static T Wrap<T> (object javaObject) where T : class, IJavaObject =>
-			Java.Lang.Object.GetObject<T> (NewRef (javaObject), JniHandleOwnership.TransferLocalRef)!;
-
 		/// <summary>The Java-side object behind a managed peer.</summary>
 		public static object? Unwrap (IJavaObject? peer) => peer == null ? null : Deref (peer.Handle);
 

@@ -31,8 +31,6 @@ namespace androidx.collection {
 
 		public void remove (int key) => values.Remove (key);
 
-		public void clear () => values.Clear ();
-
 		public int size () => values.Count;
 
 		/// <summary>The values in key order, as a walk by index over valueAt reads them.</summary>
