@@ -8,7 +8,7 @@ namespace AndroidX.Navigation.Tests;
 public class GraphTests {
 	static NavGraph Graph (int id, string? route = null, params string [] deepLinks) => Get<NavGraph> (NavHost.Graph (id, route, deepLinks));
 
-	static NavDestination Destination (int id, string? route = null, params string [] deepLinks) =>
+	internal static NavDestination Destination (int id, string? route = null, params string [] deepLinks) =>
 		Get<NavDestination> (NavHost.Destination (id, route, null, deepLinks));
 
 	[Fact]

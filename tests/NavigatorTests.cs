@@ -6,12 +6,11 @@ using Android.Runtime;
 using Host;
 using Xunit;
 using static AndroidX.Navigation.Tests.CallMechanismTests;
+using static AndroidX.Navigation.Tests.GraphTests;
 
 namespace AndroidX.Navigation.Tests;
 
 public class NavigatorTests {
-	static NavDestination Destination (int id) => Get<NavDestination> (NavHost.Destination (id));
-
 	static NavBackStackEntry Entry (NavDestination destination, NavigatorState state) => Get<NavBackStackEntry> (NavHost.Entry (destination, state));
 
 	static List<NavBackStackEntry> BackStack (NavigatorState state) =>

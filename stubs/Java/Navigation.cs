@@ -25,7 +25,10 @@ namespace androidx.navigation {
 		public string getNavigatorName () => navigatorName;
 
 		/// <summary>The id the host set, else one taken from the route, else 0.</summary>
-		public int getId () => id != 0 || route == null ? id : route.Aggregate (0, (hash, c) => unchecked (hash * 31 + c));
+		public int getId () => id != 0 || route == null ? id : RouteId (route);
+
+		/// <summary>The id a destination with only this route takes.</summary>
+		public static int RouteId (string route) => route.Aggregate (0, (hash, c) => unchecked (hash * 31 + c));
 
 		public void setId (int id) => this.id = id;
 
@@ -152,7 +155,7 @@ namespace androidx.navigation {
 			if (string.IsNullOrWhiteSpace (startDestRoute))
 				throw new Java.Lang.IllegalArgumentException ("Cannot have an empty start destination route.");
 			startDestinationRoute = startDestRoute;
-			startDestId = new NavDestination (getNavigatorName ()) { route = startDestRoute }.getId ();
+			startDestId = RouteId (startDestRoute);
 		}
 
 		public string? getStartDestinationRoute () => startDestinationRoute;
