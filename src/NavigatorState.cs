@@ -55,10 +55,6 @@ namespace AndroidX.Navigation {
 			get { return _members.ManagedPeerType; }
 		}
 
-		/// <summary>
-		/// Wraps an existing Java object; transfer says whether this peer takes over the given
-		/// reference or makes its own.
-		/// </summary>
 		[Register (".ctor", "()V", "")]
 		public unsafe NavigatorState () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
@@ -75,6 +71,10 @@ namespace AndroidX.Navigation {
 			}
 		}
 
+		/// <summary>
+		/// Wraps an existing Java object; transfer says whether this peer takes over the given
+		/// reference or makes its own.
+		/// </summary>
 		protected NavigatorState (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
 		{
 		}
