@@ -62,6 +62,7 @@ public class GraphTests {
 		root.SetStartDestination ("nested");
 
 		Assert.Equal ("nested", root.StartDestinationRoute);
+		Assert.Equal (2, root.StartDestinationId);
 		Assert.Equal ("nested", root.StartDestDisplayName);
 		Assert.Same (inner, NavGraph.FindStartDestination (root));
 	}

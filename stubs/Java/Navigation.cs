@@ -155,7 +155,7 @@ namespace androidx.navigation {
 			if (string.IsNullOrWhiteSpace (startDestRoute))
 				throw new Java.Lang.IllegalArgumentException ("Cannot have an empty start destination route.");
 			startDestinationRoute = startDestRoute;
-			startDestId = RouteId (startDestRoute);
+			startDestId = findNode (startDestRoute, false)?.getId () ?? RouteId (startDestRoute);
 		}
 
 		public string? getStartDestinationRoute () => startDestinationRoute;
