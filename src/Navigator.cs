@@ -66,8 +66,8 @@ namespace AndroidX.Navigation
             }
         }
 
-        protected Navigator (IntPtr a, JniHandleOwnership b) : 
-                base (a, b)
+        protected Navigator (IntPtr javaReference, JniHandleOwnership transfer) : 
+                base (javaReference, transfer)
         {
         }
 

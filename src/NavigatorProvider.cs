@@ -45,8 +45,8 @@ namespace AndroidX.Navigation
             }
         }
 
-        protected NavigatorProvider (IntPtr a, JniHandleOwnership b) : 
-                base (a, b)
+        protected NavigatorProvider (IntPtr javaReference, JniHandleOwnership transfer) : 
+                base (javaReference, transfer)
         {
         }
 
