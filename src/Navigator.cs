@@ -108,7 +108,7 @@ namespace AndroidX.Navigation
         static IntPtr n_Navigate_Landroidx_navigation_NavDestination_Landroid_os_Bundle_Landroidx_navigation_NavOptions_Landroidx_navigation_Navigator_Extras_ (IntPtr jnienv, IntPtr native__this, IntPtr native_destination, IntPtr native_args, IntPtr native_navOptions, IntPtr native_navigatorExtras)
         {
             global::AndroidX.Navigation.Navigator __this = global::Java.Lang.Object.GetObject<global::AndroidX.Navigation.Navigator> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-            Java.Lang.Object? destination = global::Java.Lang.Object.GetObject<Java.Lang.Object> (native_destination, JniHandleOwnership.DoNotTransfer)!;
+            Java.Lang.Object? destination = global::Java.Lang.Object.GetObject<Java.Lang.Object> (native_destination, JniHandleOwnership.DoNotTransfer);
             global::Android.OS.Bundle? args = global::Java.Lang.Object.GetObject<global::Android.OS.Bundle> (native_args, JniHandleOwnership.DoNotTransfer);
             global::AndroidX.Navigation.NavOptions? navOptions = global::Java.Lang.Object.GetObject<global::AndroidX.Navigation.NavOptions> (native_navOptions, JniHandleOwnership.DoNotTransfer);
             global::AndroidX.Navigation.Navigator.IExtras? navigatorExtras = global::Java.Lang.Object.GetObject<global::AndroidX.Navigation.Navigator.IExtras> (native_navigatorExtras, JniHandleOwnership.DoNotTransfer);
